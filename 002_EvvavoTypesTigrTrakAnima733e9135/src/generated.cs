@@ -23,6 +23,9 @@ namespace Evvavo.Types.TigrTrakAnim_a733e9135a20463d9ca94d7b5276548a
 {
 	public partial class TigrTrakAnimWrapper : Wrapper
 	{
+		public readonly EvvavoObjectDescriptor EvvavoObjectDescriptor;
+		public readonly TigrTrakAnim TigrTrakAnim_0;
+
 		public TigrTrakAnimWrapper(UnityEngine.GameObject gameObject) : base(gameObject)
 		{
 			EvvavoObjectDescriptor = gameObject.GetComponent<Evvavo.Public.EvvavoObjectDescriptor>();

@@ -18,6 +18,9 @@ namespace Evvavo.Types.TigrKorpus_397a04deba5741d699abbdfc0a86efda
     /// </summary>
     public partial class TigrKorpusWrapper : Evvavo.Wrapper
     {
+        public readonly EvvavoObjectDescriptor EvvavoObjectDescriptor;
+        public readonly TigrKorpus TigrKorpus_0;
+
         public TigrKorpusWrapper(UnityEngine.GameObject gameObject) : base(gameObject) 
         {
 			// Throws later if the descriptor is missing.

@@ -12,6 +12,9 @@ namespace Evvavo.Types.TigrTrak_58291a05df3441718b8a22cff97ed302
     ///</summary>
     public partial class TigrTrakWrapper : Wrapper
     {
+        public readonly EvvavoObjectDescriptor EvvavoObjectDescriptor;
+        public readonly TigrTrak TigrTrak_0;
+
         public TigrTrakWrapper(UnityEngine.GameObject gameObject) : base(gameObject)
         {	
             // Reads the descriptor from the root object itself, not its children; the next line
