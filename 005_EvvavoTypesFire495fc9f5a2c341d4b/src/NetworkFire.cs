@@ -68,12 +68,12 @@ namespace Evvavo.Types.Fire_495fc9f5a2c341d4b55648c57c1ea8c9
 
         private void OnLiveTimeChanged(float previousValue, float newValue)
         {
-            _targetBehaviour.SetSpeedFactor(newValue);
+            _targetBehaviour.SetLiveTimeFactor(newValue);
         }
 
         private void OnSpeedChanged(float previousValue, float newValue)
         {
-            _targetBehaviour.SetLiveTimeFactor(newValue);
+            _targetBehaviour.SetSpeedFactor(newValue);
         }
 
         private void OnColorChanged(Color previousValue, Color newValue)
