@@ -1,27 +1,17 @@
 // The start: does the host's part. It builds objects as a scene file would, builds their wrappers
 // as the platform would, runs frames, plays the user's part and prints what the project's code did.
 using System;
-using Evvavo.Public;
+using System.Linq;
+using Evvavo;
+using Evvavo.Types.ExplosionTrial_f8cd8f3562184575b39ccd80daad12bc;
+using Evvavo.Types.Explosion_ee3b4daad4d8463c90035ad165c5eae7;
 using Evvavo.Types.FireTrial_85cde56a15d8462fa0f9f7a7817006c5;
 using Evvavo.Types.Fire_495fc9f5a2c341d4b55648c57c1ea8c9;
 using Evvavo.Types.TigrKorpus_397a04deba5741d699abbdfc0a86efda;
 using Evvavo.Types.TigrTrakAnim_a733e9135a20463d9ca94d7b5276548a;
 using Evvavo.Types.TigrTrak_58291a05df3441718b8a22cff97ed302;
-using Unity.Netcode;
 using UnityEngine;
-
-// An inactive root holding the descriptor, the type's parts on a child, then activated.
-static GameObject Build(string name, Action<GameObject> body)
-{
-    var root = new GameObject(name);
-    root.SetActive(false);
-    root.AddComponent<EvvavoObjectDescriptor>();
-    var child = new GameObject(name + " body");
-    child.transform.SetParent(root.transform);
-    body(child);
-    root.SetActive(true);
-    return root;
-}
+using static Scenes;
 
 Console.WriteLine("== Tigr wrappers");
 var korpus = new TigrKorpusWrapper(Build("TigrKorpus", body => body.AddComponent<TigrKorpus>()));
@@ -32,14 +22,7 @@ Console.WriteLine($"TigrTrakWrapper found {trak.TigrTrak_0.GetType().Name} on {t
 Console.WriteLine($"TigrTrakAnimWrapper found {anim.TigrTrakAnim_0.GetType().Name} on {anim.TigrTrakAnim_0.gameObject}");
 
 Console.WriteLine("== Fire trial, spawned by a host with one client copy");
-var network = new GameObject("NetworkManager").AddComponent<NetworkManager>();
-network.StartHost();
-static GameObject FireTrialObject(string name) => Build(name, body =>
-{
-    body.AddComponent<ParticleSystem>();
-    body.AddComponent<Fire>();
-    body.AddComponent<NetworkFire>();
-});
+var network = StartHost();
 var serverFire = FireTrialObject("Fire trial (server)");
 var clientFire = FireTrialObject("Fire trial (client)");
 network.Spawn(serverFire.GetComponentInChildren<Fire>().gameObject, clientFire.GetComponentInChildren<Fire>().gameObject);
@@ -60,4 +43,42 @@ static void PrintFire(string step, params GameObject[] copies)
     foreach (var fire in Array.ConvertAll(copies, c => c.GetComponentInChildren<Fire>()))
         Console.WriteLine($"  {fire.gameObject}: playing {fire.GetComponent<ParticleSystem>().isPlaying}, tint {fire.ColorTint}, " +
                           $"speed {fire.SpeedOfParticles}, live time {fire.LiveTime}");
+}
+
+Console.WriteLine("== Explosion trial, spawned by the host with one client copy");
+var serverExplosion = ExplosionTrialObject("Explosion trial (server)");
+var clientExplosion = ExplosionTrialObject("Explosion trial (client)");
+clientExplosion.transform.position = new Vector3(0, 0, 100); // one process holds both copies: the client's stays out of the server's reach
+network.Spawn(serverExplosion.GetComponentInChildren<Explosion>().gameObject, clientExplosion.GetComponentInChildren<Explosion>().gameObject);
+var near = Body("near body", new Vector3(2, 0, 0));
+var far = Body("far body", new Vector3(20, 0, 0));
+var explosionTrial = new ExplosionTrialWrapper(serverExplosion);
+explosionTrial.Activated += () => Console.WriteLine("  the wrapper raised explosion activated");
+explosionTrial.ExplosionForce = 10;
+explosionTrial.ExplosionRadius = 5;
+explosionTrial.SetExplosionType(DynamicValueDictionary.Get("Evvavo.Types.Explosion_ee3b4daad4d8463c90035ad165c5eae7.ExplosionType.Big"));
+explosionTrial.SetFirePresence(DynamicValueDictionary.Get("Evvavo.Types.Explosion_ee3b4daad4d8463c90035ad165c5eae7.ExplosionFirePresence.WithoutFire"));
+Engine.RunFrames(1);
+PrintExplosion("after force 10, radius 5, type Big, without fire and a frame, not in the desktop editor", serverExplosion, clientExplosion);
+ProjectData.SwitchMode(GameMode.Development);
+explosionTrial.Play();
+Console.WriteLine($"  {near.gameObject}: velocity {near.velocity}; {far.gameObject}: velocity {far.velocity}");
+PrintExplosion("after switching to Development and play", serverExplosion, clientExplosion);
+network.Shutdown();
+foreach (var effect in ExplosionEffects)
+    Effect(clientExplosion.GetComponentInChildren<Explosion>(), effect).Stop();
+explosionTrial.Play();
+PrintExplosion("after the network shut down, the client's effects stopped, and play once more", serverExplosion, clientExplosion);
+
+static void PrintExplosion(string step, params GameObject[] copies)
+{
+    Console.WriteLine(step);
+    foreach (var copy in copies)
+    {
+        var explosion = copy.GetComponentInChildren<Explosion>();
+        var marker = explosion.transform.Find("radius marker");
+        var playing = string.Join(", ", ExplosionEffects.Where(e => Effect(explosion, e).isPlaying));
+        Console.WriteLine($"  {explosion.gameObject}: force {explosion.ExplosionForce}, radius {explosion.ExplosionRadius}, " +
+                          $"{explosion.FirePresence}, playing [{playing}], marker shown {marker.gameObject.activeSelf} at scale {marker.localScale}");
+    }
 }

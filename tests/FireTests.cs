@@ -1,6 +1,5 @@
 using Evvavo.Types.FireTrial_85cde56a15d8462fa0f9f7a7817006c5;
 using Evvavo.Types.Fire_495fc9f5a2c341d4b55648c57c1ea8c9;
-using Unity.Netcode;
 using UnityEngine;
 using Xunit;
 
@@ -8,27 +7,18 @@ namespace Tests
 {
     public class FireTests : SceneTest
     {
-        private static GameObject FireTrialObject() => Build("fire trial", body =>
-        {
-            body.AddComponent<ParticleSystem>();
-            body.AddComponent<Fire>();
-            body.AddComponent<NetworkFire>();
-        });
-
         private static (Fire server, Fire client) SpawnWithClient()
         {
-            var server = FireTrialObject().GetComponentInChildren<Fire>();
-            var client = FireTrialObject().GetComponentInChildren<Fire>();
-            var network = new GameObject("network").AddComponent<NetworkManager>();
-            network.StartHost();
-            network.Spawn(server.gameObject, client.gameObject);
+            var server = Scenes.FireTrialObject("fire trial").GetComponentInChildren<Fire>();
+            var client = Scenes.FireTrialObject("fire trial").GetComponentInChildren<Fire>();
+            Scenes.StartHost().Spawn(server.gameObject, client.gameObject);
             return (server, client);
         }
 
         [Fact]
         public void TheWrappersFiveActionsReachTheFireAndItsEffect()
         {
-            var trial = new FireTrialWrapper(FireTrialObject());
+            var trial = new FireTrialWrapper(Scenes.FireTrialObject("fire trial"));
             var effect = trial.Fire_0.GetComponent<ParticleSystem>();
 
             trial.SetColorTint(0.2f, 0.4f, 0.6f, 0.8f);

@@ -1,5 +1,4 @@
-using System;
-using Evvavo.Public;
+using Evvavo;
 using UnityEngine;
 using Xunit;
 
@@ -7,22 +6,14 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>Each test starts on an empty engine and builds its objects as a scene file would.</summary>
+    /// <summary>Each test starts on an empty engine in edit mode, out of the desktop editor.</summary>
     public abstract class SceneTest
     {
-        protected SceneTest() => Engine.Reset();
-
-        /// <summary>An inactive root with a descriptor, the type's parts on a child, then activated.</summary>
-        protected static GameObject Build(string name, Action<GameObject> body)
+        protected SceneTest()
         {
-            var root = new GameObject(name);
-            root.SetActive(false);
-            root.AddComponent<EvvavoObjectDescriptor>();
-            var child = new GameObject(name + " body");
-            child.transform.SetParent(root.transform);
-            body(child);
-            root.SetActive(true);
-            return root;
+            Engine.Reset();
+            ProjectData.SwitchMode(GameMode.Edit);
+            ProjectData.IsDesktopEditor = false;
         }
     }
 }

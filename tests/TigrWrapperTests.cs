@@ -11,9 +11,9 @@ namespace Tests
         [Fact]
         public void EachWrapperFindsItsObjectUnderTheDescriptor()
         {
-            var korpusObject = Build("korpus", body => body.AddComponent<TigrKorpus>());
-            var trakObject = Build("trak", body => body.AddComponent<TigrTrak>());
-            var animObject = Build("anim", body =>
+            var korpusObject = Scenes.Build("korpus", body => body.AddComponent<TigrKorpus>());
+            var trakObject = Scenes.Build("trak", body => body.AddComponent<TigrTrak>());
+            var animObject = Scenes.Build("anim", body =>
             {
                 body.AddComponent<TigrTrakAnim>();
                 body.SetActive(false);
@@ -33,8 +33,8 @@ namespace Tests
         [Fact]
         public void AnotherTypeFirstUnderTheDescriptorMakesEachWrapperThrow()
         {
-            var trakObject = Build("trak", body => body.AddComponent<TigrTrak>());
-            var korpusObject = Build("korpus", body => body.AddComponent<TigrKorpus>());
+            var trakObject = Scenes.Build("trak", body => body.AddComponent<TigrTrak>());
+            var korpusObject = Scenes.Build("korpus", body => body.AddComponent<TigrKorpus>());
 
             Assert.Throws<InvalidCastException>(() => new TigrKorpusWrapper(trakObject));
             Assert.Throws<InvalidCastException>(() => new TigrTrakWrapper(korpusObject));
