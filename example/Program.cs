@@ -7,6 +7,7 @@ using Evvavo.Types.ExplosionTrial_f8cd8f3562184575b39ccd80daad12bc;
 using Evvavo.Types.Explosion_ee3b4daad4d8463c90035ad165c5eae7;
 using Evvavo.Types.FireTrial_85cde56a15d8462fa0f9f7a7817006c5;
 using Evvavo.Types.Fire_495fc9f5a2c341d4b55648c57c1ea8c9;
+using Evvavo.Types.Sparks_d244709673014cc599addf1eeb600025;
 using Evvavo.Types.TigrKorpus_397a04deba5741d699abbdfc0a86efda;
 using Evvavo.Types.TigrTrakAnim_a733e9135a20463d9ca94d7b5276548a;
 using Evvavo.Types.TigrTrak_58291a05df3441718b8a22cff97ed302;
@@ -80,5 +81,33 @@ static void PrintExplosion(string step, params GameObject[] copies)
         var playing = string.Join(", ", ExplosionEffects.Where(e => Effect(explosion, e).isPlaying));
         Console.WriteLine($"  {explosion.gameObject}: force {explosion.ExplosionForce}, radius {explosion.ExplosionRadius}, " +
                           $"{explosion.FirePresence}, playing [{playing}], marker shown {marker.gameObject.activeSelf} at scale {marker.localScale}");
+    }
+}
+
+Console.WriteLine("== Sparks, spawned by the host with one client copy");
+var serverSparks = SparksObject("Sparks (server)", 5, true);
+var clientSparks = SparksObject("Sparks (client)", 5, true);
+network.Spawn(serverSparks.GetComponentInChildren<Sparks>().gameObject, clientSparks.GetComponentInChildren<Sparks>().gameObject);
+Engine.RunFrames(1);
+PrintSparks("after a frame with Test's emission 5 and looping on", serverSparks, clientSparks);
+var test = serverSparks.GetComponentInChildren<Test>();
+test.Emiss = 25;
+test.IsLooping = false;
+serverSparks.GetComponentInChildren<Sparks>().ColorTint = new Color(0.2f, 0.6f, 1f, 1f);
+serverSparks.GetComponentInChildren<Sparks>().Play();
+Engine.RunFrames(1);
+PrintSparks("after the server's Test set emission 25 and looping off, its tint changed, play and a frame", serverSparks, clientSparks);
+serverSparks.GetComponentInChildren<Sparks>().Stop();
+Engine.RunFrames(1);
+PrintSparks("after stop", serverSparks, clientSparks);
+
+static void PrintSparks(string step, params GameObject[] copies)
+{
+    Console.WriteLine(step);
+    foreach (var sparks in Array.ConvertAll(copies, c => c.GetComponentInChildren<Sparks>()))
+    {
+        var effect = sparks.GetComponent<ParticleSystem>();
+        Console.WriteLine($"  {sparks.gameObject}: playing {effect.isPlaying}, tint {sparks.ColorTint}, " +
+                          $"emission {effect.emission.rateOverTimeMultiplier}, looping {effect.main.loop}");
     }
 }

@@ -4,6 +4,7 @@ using System;
 using Evvavo.Public;
 using Evvavo.Types.Explosion_ee3b4daad4d8463c90035ad165c5eae7;
 using Evvavo.Types.Fire_495fc9f5a2c341d4b55648c57c1ea8c9;
+using Evvavo.Types.Sparks_d244709673014cc599addf1eeb600025;
 using Unity.Netcode;
 using UnityEngine;
 
@@ -34,6 +35,17 @@ public static class Scenes
         body.AddComponent<ParticleSystem>();
         body.AddComponent<Fire>();
         body.AddComponent<NetworkFire>();
+    });
+
+    /// <summary>Sparks with their sync, and the editor-field component Test set as a scene file sets it.</summary>
+    public static GameObject SparksObject(string name, float emission, bool looping) => Build(name, body =>
+    {
+        body.AddComponent<ParticleSystem>();
+        var test = body.AddComponent<Test>();
+        test.Sparks = body.AddComponent<Sparks>();
+        test.Emiss = emission;
+        test.IsLooping = looping;
+        body.AddComponent<NetworkSparks>();
     });
 
     public static readonly string[] ExplosionEffects = { "Small", "Medium", "Big", "fire" };
