@@ -3,6 +3,7 @@
 using System;
 using System.Linq;
 using Evvavo;
+using Evvavo.Core.Behaviours.ConstructorLib;
 using Evvavo.Types.ExplosionTrial_f8cd8f3562184575b39ccd80daad12bc;
 using Evvavo.Types.Explosion_ee3b4daad4d8463c90035ad165c5eae7;
 using Evvavo.Types.FireTrial_85cde56a15d8462fa0f9f7a7817006c5;
@@ -110,4 +111,50 @@ static void PrintSparks(string step, params GameObject[] copies)
         Console.WriteLine($"  {sparks.gameObject}: playing {effect.isPlaying}, tint {sparks.ColorTint}, " +
                           $"emission {effect.emission.rateOverTimeMultiplier}, looping {effect.main.loop}");
     }
+}
+
+Console.WriteLine("== Scene 53");
+Engine.Reset();
+Scene53();
+var grenade = Collection.Get(79).GetBehaviour<InteractionBehaviour>();
+Engine.RunFrames(5);
+PrintScene("after start and 5 frames");
+PutInto(81, 2);
+Engine.RunFrames(1);
+PrintScene("after the player walked into zone 81 while the gun fires, and a frame");
+Scene.RequestedSceneId = null;
+grenade.Use();
+Engine.RunFrames(2);
+PrintScene("after the grenade was used while not held, and 2 frames");
+grenade.Grab("right hand");
+grenade.Use();
+Engine.RunFrames(2);
+PrintScene("after the grenade was grabbed and used, and 2 frames");
+PutInto(44, 79);
+PrintScene("after the grenade entered zone 44");
+Engine.RunFrames(55);
+PrintScene("after 55 frames (1.1 s)");
+grenade.Grab("right hand");
+grenade.Use();
+Engine.RunFrames(2);
+PutInto(60, 79);
+Engine.RunFrames(2);
+PrintScene("after the grenade was grabbed, used, put into zone 60, with 2 frames after each");
+PutInto(81, 2);
+Engine.RunFrames(1);
+PrintScene("after the player walked into zone 81 once more, and a frame");
+
+static void PrintScene(string step)
+{
+    string Of(int id) => $"{id} {Collection.Get(id).gameObject.transform.position} {(Collection.Get(id).gameObject.activeSelf ? "on" : "off")}";
+    var explosion = (ExplosionTrialWrapper)Collection.Get(45);
+    Console.WriteLine(step);
+    Console.WriteLine($"  tank {Of(48)}; gun 59 firing {((LoopWrapper)Collection.Get(59)).IsRunning}; " +
+                      $"loop 152 running {((LoopWrapper)Collection.Get(152)).IsRunning}; follower {Of(80)}");
+    Console.WriteLine($"  grenade {Of(79)}, held {Collection.Get(79).GetBehaviour<InteractionBehaviour>().IsGrabbed()}, " +
+                      $"velocity {Collection.Get(79).GetBehaviour<Rigidbody>().velocity}; explosion {Of(45)}, " +
+                      $"playing {Effect(explosion.Explosion_0, "Small").isPlaying}");
+    Console.WriteLine($"  tracks {Of(49)}, {Of(52)}, {Of(50)}, {Of(54)}; fire {Of(62)}; sparks {Of(63)}");
+    Console.WriteLine($"  player teleportation {((dynamic)Collection.Get(2)).IsTeleportationAllowed}; " +
+                      $"scene asked to load: {Scene.RequestedSceneId ?? "none"}");
 }

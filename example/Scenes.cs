@@ -1,10 +1,18 @@
 // The host's part of building objects, as a scene file would: components added to inactive objects,
 // serialized fields set, then activated. The tests build their objects through it too.
 using System;
+using Evvavo;
+using Evvavo.Core.Behaviours.ConstructorLib;
 using Evvavo.Public;
+using Evvavo.Types.ExplosionTrial_f8cd8f3562184575b39ccd80daad12bc;
 using Evvavo.Types.Explosion_ee3b4daad4d8463c90035ad165c5eae7;
+using Evvavo.Types.FireTrial_85cde56a15d8462fa0f9f7a7817006c5;
 using Evvavo.Types.Fire_495fc9f5a2c341d4b55648c57c1ea8c9;
+using Evvavo.Types.Player_02ee52372e1f4808989462dffbeee1a2;
 using Evvavo.Types.Sparks_d244709673014cc599addf1eeb600025;
+using Evvavo.Types.TigrKorpus_397a04deba5741d699abbdfc0a86efda;
+using Evvavo.Types.TigrTrakAnim_a733e9135a20463d9ca94d7b5276548a;
+using Evvavo.Types.TigrTrak_58291a05df3441718b8a22cff97ed302;
 using Unity.Netcode;
 using UnityEngine;
 
@@ -80,5 +88,67 @@ public static class Scenes
         body.transform.position = position;
         body.AddComponent<Collider>();
         return body.AddComponent<Rigidbody>();
+    }
+
+    /// <summary>
+    /// Scene 53 under its ids: the project's own types where they fit, plain objects for the rest,
+    /// and its logic, which starts at the next frame. The tracks 50 and 54, the fire 62 and the sparks
+    /// 63 start inactive.
+    /// </summary>
+    public static LogicOfScene53 Scene53()
+    {
+        GameObject Place(GameObject gameObject, Vector3 position)
+        {
+            gameObject.transform.position = position;
+            return gameObject;
+        }
+
+        var player = Place(new GameObject("player 2"), Vector3.zero);
+        player.transform.rotation = Quaternion.Euler(0, 90, 0);
+        Collection.Add(2, new PlayerWrapper(player));
+        foreach (var (id, z) in new[] { (81, 5f), (44, 10f), (60, 30f) })
+            Collection.Add(id, new ZoneWrapper(Place(new GameObject($"zone {id}"), new Vector3(0, 0, z))));
+        var explosion = ExplosionTrialObject("explosion 45");
+        explosion.AddComponent<MotionBehaviour>();
+        Collection.Add(45, new ExplosionTrialWrapper(explosion));
+        Collection.Add(46, new Wrapper(Place(new GameObject("grenade place 46"), new Vector3(1, 1, 0))));
+        var tank = Place(Build("tank 48", body => body.AddComponent<TigrKorpus>()), new Vector3(0, 0, 30));
+        tank.AddComponent<MotionBehaviour>();
+        Collection.Add(48, new TigrKorpusWrapper(tank));
+        foreach (var (id, moving) in new[] { (49, true), (52, true), (50, false), (54, false) })
+        {
+            var track = moving ? Build($"moving track {id}", body => body.AddComponent<TigrTrakAnim>())
+                : Build($"stopped track {id}", body => body.AddComponent<TigrTrak>());
+            Place(track, tank.transform.position).transform.SetParent(tank.transform);
+            Wrapper wrapper = moving ? new TigrTrakAnimWrapper(track) : new TigrTrakWrapper(track);
+            Collection.Add(id, wrapper);
+            if (!moving)
+                wrapper.Deactivate();
+        }
+        Collection.Add(59, new LoopWrapper(new GameObject("gun 59")));
+        Collection.Add(152, new LoopWrapper(new GameObject("loop 152")));
+        Collection.Add(62, new FireTrialWrapper(Place(FireTrialObject("fire 62"), tank.transform.position)));
+        Collection.Add(63, new Wrapper(Place(SparksObject("sparks 63", 10, true), tank.transform.position)));
+        Collection.Get(62).Deactivate();
+        Collection.Get(63).Deactivate();
+        var grenade = Place(new GameObject("grenade 79"), new Vector3(1, 1, 0));
+        grenade.AddComponent<InteractionBehaviour>();
+        grenade.AddComponent<RotateBehaviour>();
+        grenade.AddComponent<PhysicsBehaviour>();
+        grenade.AddComponent<MotionBehaviour>();
+        grenade.AddComponent<Rigidbody>();
+        Collection.Add(79, new Wrapper(grenade));
+        var follower = new GameObject("follower 80");
+        follower.AddComponent<MotionBehaviour>();
+        Collection.Add(80, new Wrapper(follower));
+        Collection.Add(82, new Wrapper(Place(new GameObject("leader 82"), new Vector3(5, 0, 5))));
+        return new GameObject("scene 53 logic").AddComponent<LogicOfScene53>();
+    }
+
+    /// <summary>The user's part: the object is moved into the zone, and the zone reports it.</summary>
+    public static void PutInto(int zone, int id)
+    {
+        Collection.Get(id).gameObject.transform.position = Collection.Get(zone).gameObject.transform.position;
+        ((ZoneWrapper)Collection.Get(zone)).Enter(Collection.Get(id));
     }
 }

@@ -73,8 +73,8 @@ namespace Evvavo
 
     public static class Scene
     {
-        /// <summary>The scene that logic last asked to load; loading is the host's.</summary>
-        public static string RequestedSceneId { get; private set; }
+        /// <summary>The scene that logic last asked to load; loading is the host's, which clears it.</summary>
+        public static string RequestedSceneId { get; set; }
 
         public static void Load(string sceneId) => RequestedSceneId = sceneId;
     }
