@@ -2,6 +2,7 @@
 // as the platform would, runs frames, plays the user's part and prints what the project's code did.
 using System;
 using System.Linq;
+using ColliderLibrary;
 using Evvavo;
 using Evvavo.Core.Behaviours.ConstructorLib;
 using Evvavo.Types.ExplosionTrial_f8cd8f3562184575b39ccd80daad12bc;
@@ -157,4 +158,35 @@ static void PrintScene(string step)
     Console.WriteLine($"  tracks {Of(49)}, {Of(52)}, {Of(50)}, {Of(54)}; fire {Of(62)}; sparks {Of(63)}");
     Console.WriteLine($"  player teleportation {((dynamic)Collection.Get(2)).IsTeleportationAllowed}; " +
                       $"scene asked to load: {Scene.RequestedSceneId ?? "none"}");
+}
+
+Console.WriteLine("== Collider library");
+Engine.Reset();
+ProjectData.SwitchMode(GameMode.Edit);
+var colliderBehaviour = ColliderScene();
+PrintCollider("in edit mode", colliderBehaviour);
+ProjectData.SwitchMode(GameMode.Development);
+PrintCollider("after switching to Development", colliderBehaviour);
+colliderBehaviour.BeforeCreatingClone();
+PrintCollider("while the object is cloned", colliderBehaviour);
+colliderBehaviour.AfterCreatingClone(new Wrapper(new GameObject("clone")));
+PrintCollider("after the clone", colliderBehaviour);
+ProjectData.SwitchMode(GameMode.Edit);
+PrintCollider("after switching back to Edit", colliderBehaviour);
+
+var turnedParent = new GameObject("moved, turned and scaled parent");
+turnedParent.transform.position = new Vector3(10, 0, 0);
+turnedParent.transform.rotation = Quaternion.Euler(0, 45, 0);
+turnedParent.transform.localScale = new Vector3(2, 2, 2);
+var placed = new GameObject("placed object");
+placed.transform.SetParent(turnedParent.transform);
+placed.SetWorldTransformation(new Vector3(1, 2, 3), Quaternion.Euler(0, 30, 0), new Vector3(1, 1, 1));
+Console.WriteLine($"SetWorldTransformation((1, 2, 3), 30 degrees about y, scale 1) under {placed.transform.parent.gameObject}: " +
+                  $"position {placed.transform.position}, rotation {placed.transform.rotation}, scale {placed.transform.lossyScale}");
+
+static void PrintCollider(string step, ColliderBehaviour behaviour)
+{
+    var collider = behaviour.TargetCollider.transform;
+    Console.WriteLine($"{step}: collider under {collider.parent.gameObject} at {collider.position}, rotation {collider.rotation}; " +
+                      $"preview shown {behaviour.PreviewObject.activeSelf}");
 }

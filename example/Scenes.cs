@@ -1,8 +1,11 @@
 // The host's part of building objects, as a scene file would: components added to inactive objects,
 // serialized fields set, then activated. The tests build their objects through it too.
 using System;
+using ColliderLibrary;
 using Evvavo;
 using Evvavo.Core.Behaviours.ConstructorLib;
+using Evvavo.Data.ServerData;
+using Evvavo.Models.Data;
 using Evvavo.Public;
 using Evvavo.Types.ExplosionTrial_f8cd8f3562184575b39ccd80daad12bc;
 using Evvavo.Types.Explosion_ee3b4daad4d8463c90035ad165c5eae7;
@@ -151,4 +154,54 @@ public static class Scenes
         Collection.Get(id).gameObject.transform.position = Collection.Get(zone).gameObject.transform.position;
         ((ZoneWrapper)Collection.Get(zone)).Enter(Collection.Get(id));
     }
+
+    /// <summary>
+    /// The collider library's scene: a parent object at (5, 0, 0), turned 90 degrees about y since it
+    /// was saved at (1, 0, 0), and a child object at (3, 0, 0), saved there, carrying the collider
+    /// behaviour with its preview and target collider. The child's saved entry is nested under
+    /// another scene object. Without a parent, the child's controller names none.
+    /// </summary>
+    public static ColliderBehaviour ColliderScene(bool withParent = true)
+    {
+        SceneObjectDto Saved(int instanceId, string objectId, Vector3 position)
+        {
+            var saved = new SceneObjectDto { InstanceId = instanceId };
+            saved.Data.Transform[objectId] = new TransformDT { PositionDT = position };
+            return saved;
+        }
+
+        var parent = new GameObject("parent object");
+        parent.transform.position = new Vector3(5, 0, 0);
+        parent.transform.rotation = Quaternion.Euler(0, 90, 0);
+        parent.AddComponent<Rigidbody>();
+        parent.AddComponent<ObjectId>().Id = "parent";
+        var parentController = parent.AddComponent<ObjectController>();
+        parentController.Id = 1;
+        var child = new GameObject("child object");
+        child.SetActive(false);
+        child.AddComponent<ObjectId>().Id = "child";
+        var controller = child.AddComponent<ObjectController>();
+        controller.Id = 2;
+        controller.Parent = withParent ? parentController : null;
+        var preview = new GameObject("preview");
+        preview.transform.SetParent(child.transform);
+        var collider = new GameObject("collider");
+        collider.transform.SetParent(child.transform);
+        child.transform.position = new Vector3(3, 0, 0);
+        var behaviour = child.AddComponent<ColliderBehaviour>();
+        behaviour.PreviewObject = preview;
+        behaviour.TargetCollider = collider.AddComponent<Collider>();
+        new Wrapper(child);
+        ProjectData.CurrentScene = new SceneDto();
+        ProjectData.CurrentScene.SceneObjects.Add(Saved(1, "parent", new Vector3(1, 0, 0)));
+        ProjectData.CurrentScene.SceneObjects.Add(new SceneObjectDto { InstanceId = 7 });
+        ProjectData.CurrentScene.SceneObjects[1].SceneObjects.Add(Saved(2, "child", new Vector3(3, 0, 0)));
+        child.SetActive(true);
+        return behaviour;
+    }
+}
+
+/// <summary>A collider type of an object type that uses the library: it adds nothing.</summary>
+public class ColliderBehaviour : ColliderBehaviourBase
+{
 }
