@@ -14,20 +14,17 @@ namespace Unity.Netcode
 {
     public enum NetworkVariableReadPermission
     {
-        Everyone,
-        Owner
+        Everyone
     }
 
     public enum NetworkVariableWritePermission
     {
-        Server,
-        Owner
+        Server
     }
 
     public enum RpcDelivery
     {
-        Reliable,
-        Unreliable
+        Reliable
     }
 
     [AttributeUsage(AttributeTargets.Method)]

@@ -69,5 +69,17 @@ namespace Tests
 
             Assert.Equal(new Color(0.5f, 0.5f, 0.5f, 1f), client.ColorTint);
         }
+
+        [Fact]
+        public void OnceTheServersSyncIsDestroyedItsPlayNoLongerReachesTheClient()
+        {
+            var (server, client) = SpawnWithClient();
+
+            Object.Destroy(server.GetComponent<NetworkFire>());
+            server.Play();
+
+            Assert.True(server.GetComponent<ParticleSystem>().isPlaying);
+            Assert.False(client.GetComponent<ParticleSystem>().isPlaying);
+        }
     }
 }
