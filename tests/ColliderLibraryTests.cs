@@ -39,6 +39,18 @@ namespace Tests
         }
 
         [Fact]
+        public void AParentTurnedAboutAnotherAxisThanItsSavedTurnKeepsTheCollidersSavedRelativePose()
+        {
+            var behaviour = Scenes.ColliderScene();
+            ProjectData.CurrentScene.SceneObjects[0].Data.Transform["parent"].RotationDT = Quaternion.Euler(90, 0, 0);
+
+            ProjectData.SwitchMode(GameMode.Development);
+
+            AssertNear(new Vector3(5, 0, -2), behaviour.TargetCollider.transform.position);
+            AssertNear(Quaternion.Euler(-90, 90, 0), behaviour.TargetCollider.transform.rotation);
+        }
+
+        [Fact]
         public void TheObstacleFlagIsTheInverseOfTriggerAndTheBehaviourSwitchesTheCollider()
         {
             var behaviour = Scenes.ColliderScene();

@@ -98,10 +98,10 @@ namespace ColliderLibrary
                 // Rotates the saved offset by how far the parent has turned since saving; with no
                 // turn, a parent at (5,0,0) puts the collider at (7,0,0).
                 var newPos = parentPosition +
-                             (Quaternion.Inverse(parentTransform.RotationDT) * parentRotation) *
+                             (parentRotation * Quaternion.Inverse(parentTransform.RotationDT)) *
                              (dif.normalized *
                               dif.magnitude);
-                var newRotation = (Quaternion.Inverse(parentTransform.RotationDT) * thisTransform.RotationDT) * parentRotation;
+                var newRotation = parentRotation * (Quaternion.Inverse(parentTransform.RotationDT) * thisTransform.RotationDT);
 
                 TargetCollider.transform.position = newPos;
                 TargetCollider.transform.rotation = newRotation;
