@@ -83,6 +83,22 @@ namespace Tests
         }
 
         [Fact]
+        public void AClientSpawnedAfterTheServerSetItsValuesStartsWithThem()
+        {
+            var server = Scenes.ExplosionTrialObject("explosion trial").GetComponentInChildren<Explosion>();
+            var client = Scenes.ExplosionTrialObject("explosion trial").GetComponentInChildren<Explosion>();
+            server.ExplosionForce = 12;
+            server.ExplosionRadius = 6;
+            server.FirePresence = ExplosionFirePresence.WithoutFire;
+
+            Scenes.StartHost().Spawn(server.gameObject, client.gameObject);
+
+            Assert.Equal(12, client.ExplosionForce);
+            Assert.Equal(6, client.ExplosionRadius);
+            Assert.Equal(ExplosionFirePresence.WithoutFire, client.FirePresence);
+        }
+
+        [Fact]
         public void PlayPushesOnlyBodiesWithinTheRadiusAndPlaysFireOnlyWithFire()
         {
             var explosion = Scenes.ExplosionTrialObject("explosion trial").GetComponentInChildren<Explosion>();

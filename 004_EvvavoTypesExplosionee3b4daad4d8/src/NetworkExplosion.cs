@@ -16,7 +16,8 @@ namespace Evvavo.Types.Explosion_ee3b4daad4d8463c90035ad165c5eae7
             _targetBehaviour = GetComponent<Explosion>();
             
             // Only the server writes these variables, so it seeds them from the local Explosion
-            // and listens for activation. Clients only mirror value changes into their Explosion.
+            // and listens for activation. Clients take the spawn values, then mirror value changes
+            // into their Explosion.
             if (IsServer)
             {
                 ExplosionForce.Value = _targetBehaviour.ExplosionForce;
@@ -26,6 +27,9 @@ namespace Evvavo.Types.Explosion_ee3b4daad4d8463c90035ad165c5eae7
             }
             else
             {
+                _targetBehaviour.ExplosionForce = ExplosionForce.Value;
+                _targetBehaviour.ExplosionRadius = ExplosionRadius.Value;
+                _targetBehaviour.FirePresence = FirePresence.Value;
                 ExplosionForce.OnValueChanged += OnExplosionForceChanged;
                 ExplosionRadius.OnValueChanged += OnExplosionRadiusChanged;
                 FirePresence.OnValueChanged += OnFirePresenceChanged;
