@@ -58,6 +58,22 @@ namespace Tests
         }
 
         [Fact]
+        public void AClientSpawnedAfterTheServerSetItsValuesStartsWithThem()
+        {
+            var server = Scenes.FireTrialObject("fire trial").GetComponentInChildren<Fire>();
+            var client = Scenes.FireTrialObject("fire trial").GetComponentInChildren<Fire>();
+            server.SetColorTint(0.9f, 0.1f, 0.1f, 1f);
+            server.SetSpeedFactor(4f);
+            server.SetLiveTimeFactor(0.5f);
+
+            Scenes.StartHost().Spawn(server.gameObject, client.gameObject);
+
+            Assert.Equal(new Color(0.9f, 0.1f, 0.1f, 1f), client.ColorTint);
+            Assert.Equal(4f, client.SpeedOfParticles);
+            Assert.Equal(0.5f, client.LiveTime);
+        }
+
+        [Fact]
         public void AColourChannelChangedByLessThanAThousandthIsNotSentAgain()
         {
             var (server, client) = SpawnWithClient();

@@ -17,7 +17,7 @@ namespace Evvavo.Types.Fire_495fc9f5a2c341d4b55648c57c1ea8c9
             _targetBehaviour = GetComponent<Fire>();
 
             // Only the server may write these variables; it seeds them from its local Fire so
-            // clients get its values on spawn.
+            // clients get its values on spawn, apply them, then follow their changes.
             if (IsServer)
             {
                 Color.Value = _targetBehaviour.ColorTint;
@@ -31,6 +31,9 @@ namespace Evvavo.Types.Fire_495fc9f5a2c341d4b55648c57c1ea8c9
             }
             else
             {
+                _targetBehaviour.ColorTint = Color.Value;
+                _targetBehaviour.SetSpeedFactor(Speed.Value);
+                _targetBehaviour.SetLiveTimeFactor(LiveTime.Value);
                 Color.OnValueChanged += OnColorChanged;
                 Speed.OnValueChanged += OnSpeedChanged;
                 LiveTime.OnValueChanged += OnLiveTimeChanged;
