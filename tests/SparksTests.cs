@@ -24,6 +24,18 @@ namespace Tests
         }
 
         [Fact]
+        public void AClientSpawnedAfterTheServerSetItsTintStartsWithIt()
+        {
+            var server = Scenes.SparksObject("sparks", 1, true).GetComponentInChildren<Sparks>();
+            var client = Scenes.SparksObject("sparks", 1, true).GetComponentInChildren<Sparks>();
+            server.ColorTint = new Color(0.3f, 0.2f, 0.1f, 1f);
+
+            Scenes.StartHost().Spawn(server.gameObject, client.gameObject);
+
+            Assert.Equal(new Color(0.3f, 0.2f, 0.1f, 1f), client.ColorTint);
+        }
+
+        [Fact]
         public void TestCopiesItsFieldsOntoTheSparksEveryFrame()
         {
             var test = Scenes.SparksObject("sparks", 7, false).GetComponentInChildren<Test>();

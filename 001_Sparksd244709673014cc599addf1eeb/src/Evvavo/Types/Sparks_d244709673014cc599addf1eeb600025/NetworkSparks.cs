@@ -28,6 +28,7 @@ namespace Evvavo.Types.Sparks_d244709673014cc599addf1eeb600025
             }
             else
             {
+                _targetBehaviour.ColorTint = Color.Value;
                 Color.OnValueChanged += OnColorValueChanged;
             }
         }
