@@ -41,16 +41,16 @@ namespace Evvavo
             logger.Log("4@;/P*lCWL=(C:[4mTIw");
             // Only a grabbed grenade is thrown, so using it when not held does nothing and leaves
             // the pin flag unchanged.
-            if (VCompare.NotEmpty(((dynamic) Collection.Get(79).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.InteractionBehaviour>()).IsGrabbed()))
+            if (VCompare.NotEmpty(Collection.Get(79).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.InteractionBehaviour>().IsGrabbed()))
             {
                 logger.Log("~!F8!Lzr$Lafoy1nPT6?");
                 // The hands must let go before the force is applied, or the held grenade would not
                 // fly.
                 yield return StartCoroutine(((dynamic) Collection.Get(2)).ForceDropFromBothHands());
                 logger.Log("y_$yp+%cK_.2Y{toG^Eg");
-                ((dynamic) Collection.Get(79).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.RotateBehaviour>()).SetRotation(((dynamic) Collection.Get(2)).HeadRotation);
+                Collection.Get(79).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.RotateBehaviour>().SetRotation(((dynamic) Collection.Get(2)).HeadRotation);
                 logger.Log("Cs-13|/bsY_@78*o-{m+");
-                ((dynamic) Collection.Get(79).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).ApplyForceInDirectionRelativeTo(20, DynamicCast.ConvertToVector3(0, 1, 2), Evvavo.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Relativeness.Self);
+                Collection.Get(79).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().ApplyForceInDirectionRelativeTo(20, DynamicCast.ConvertToVector3(0, 1, 2), Evvavo.Core.Behaviours.ConstructorLib.PhysicsBehaviour.Relativeness.Self);
                 logger.Log("L:Fe)HA5^[PX]tYv9/_i");
                 // Armed only after the throw, so the zone handlers ignore the grenade until it has
                 // left the hand.
@@ -68,7 +68,7 @@ namespace Evvavo
             if (VCompare.NotEmpty(VCompare.NotEmpty(VCompare.Equals(zoneTarget, Collection.Get(79))) && VCompare.NotEmpty(VCompare.Equals(cheka_granati.Value, true))))
             {
                 logger.Log("WM`5/?pwCs.IUjE)dgA|");
-                ((dynamic) Collection.Get(45).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.MotionBehaviour>()).TeleportTo(Collection.Get(79));
+                Collection.Get(45).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.MotionBehaviour>().TeleportTo(Collection.Get(79));
                 logger.Log("M[hWYG}v2hPXlG~LJQWi");
                 Collection.Get(79).Deactivate();
                 logger.Log("fs1n[j,}J{cXb+pmIwb7");
@@ -82,9 +82,9 @@ namespace Evvavo
                 // scale.
                 yield return new WaitForSecondsRealtime(DynamicCast.ConvertToFloat(1));
                 logger.Log("*HWOV#8T#a3kdU(;8;$7");
-                ((dynamic) Collection.Get(79).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).StopAnyForce();
+                Collection.Get(79).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.PhysicsBehaviour>().StopAnyForce();
                 logger.Log("upQ@5L:N*wW%yA+8?9zc");
-                ((dynamic) Collection.Get(79).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.MotionBehaviour>()).TeleportTo(Collection.Get(46));
+                Collection.Get(79).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.MotionBehaviour>().TeleportTo(Collection.Get(46));
                 logger.Log("WC.QY.U@v2BHCR#ih.mf");
                 // Reactivated last, after it is back at object 46, so it never reappears at the
                 // explosion point.
@@ -100,13 +100,13 @@ namespace Evvavo
             if (VCompare.NotEmpty(VCompare.NotEmpty(VCompare.Equals(zoneTarget, Collection.Get(79))) && VCompare.NotEmpty(VCompare.Equals(cheka_granati.Value, true))))
             {
                 logger.Log("PnM!44rOe~`HAIWWFf+[");
-                ((dynamic) Collection.Get(45).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.MotionBehaviour>()).TeleportTo(Collection.Get(79));
+                Collection.Get(45).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.MotionBehaviour>().TeleportTo(Collection.Get(79));
                 logger.Log("rTk[iZ`cjL67{hZ,f,k^");
                 Collection.Get(79).Deactivate();
                 logger.Log("!^4)m/#evz+`AG0|}r})");
                 ((dynamic) Collection.Get(45)).Play();
                 logger.Log("D7E,MAG}{cnP.Uv/JoX{");
-                ((dynamic) Collection.Get(48).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.MotionBehaviour>()).StopAnyMovement();
+                Collection.Get(48).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.MotionBehaviour>().StopAnyMovement();
                 logger.Log("q4bHa^=0foE:tg:5.ugO");
                 // Waits for this stop to finish before the scene changes below run.
                 yield return StartCoroutine(((dynamic) Collection.Get(59)).StopCoroutine());
@@ -231,7 +231,7 @@ namespace Evvavo
         {
             IBlocklyLogger logger = BlocklyLogger.EnterScope("32nl$$tkIoX)50Lc[VcC");
             logger.Log("FlQ{!wl{duiRM|n.$J?C");
-            ((dynamic) Collection.Get(48).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.MotionBehaviour>()).MoveByAxisWithSpeed(Evvavo.Core.Behaviours.ConstructorLib.MotionBehaviour.Axis.Z, 1);
+            Collection.Get(48).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.MotionBehaviour>().MoveByAxisWithSpeed(Evvavo.Core.Behaviours.ConstructorLib.MotionBehaviour.Axis.Z, 1);
             BlocklyLogger.ExitScope(logger);
             yield return null;
         }
@@ -245,7 +245,7 @@ namespace Evvavo
             while (true)
             {
                 logger.Log("j~}qZEI.NU+$t9,(6Ue|");
-                ((dynamic) Collection.Get(80).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.MotionBehaviour>()).TeleportTo(Collection.Get(82));
+                Collection.Get(80).GetBehaviour<Evvavo.Core.Behaviours.ConstructorLib.MotionBehaviour>().TeleportTo(Collection.Get(82));
                 yield return null;
             }
         }

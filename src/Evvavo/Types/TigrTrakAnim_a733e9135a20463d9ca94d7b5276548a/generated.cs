@@ -32,7 +32,7 @@ namespace Evvavo.Types.TigrTrakAnim_a733e9135a20463d9ca94d7b5276548a
 			// The cast throws InvalidCastException if the first EvvavoObject found under the
 			// descriptor is not a TigrTrakAnim; passing true includes inactive children in the
 			// search.
-			TigrTrakAnim_0 = (Evvavo.Types.TigrTrakAnim_a733e9135a20463d9ca94d7b5276548a.TigrTrakAnim)((Component)EvvavoObjectDescriptor).GetComponentInChildren<Evvavo.Public.EvvavoObject>(true);
+			TigrTrakAnim_0 = (Evvavo.Types.TigrTrakAnim_a733e9135a20463d9ca94d7b5276548a.TigrTrakAnim)EvvavoObjectDescriptor.GetComponentInChildren<Evvavo.Public.EvvavoObject>(true);
 		}
 	}
 }
