@@ -64,24 +64,24 @@ namespace ColliderLibrary
 
         private void OnSwitchMode()
         {
-            var lifecycleScript = gameObject.GetWrapper()?.GetObjectController();
+            var objectController = gameObject.GetWrapper()?.GetObjectController();
             // Without a parent object controller the collider stays where it is.
-            if (lifecycleScript?.Parent == null)
+            if (objectController?.Parent == null)
             {
                 return;
             }
 
-            var parentCLifecycleScript = lifecycleScript.Parent;
-            var parentObject = parentCLifecycleScript.gameObject;
+            var parentController = objectController.Parent;
+            var parentObject = parentController.gameObject;
             TargetCollider.transform.parent = parentObject.transform;
             
             var objId = GetComponent<ObjectId>();
             var parentObjId = parentObject.GetComponent<ObjectId>();
 
             SceneObjectDto thisSceneObject =
-                GetSceneObjectDto(lifecycleScript.Id, ProjectData.CurrentScene.SceneObjects);
+                GetSceneObjectDto(objectController.Id, ProjectData.CurrentScene.SceneObjects);
             SceneObjectDto parentSceneObject =
-                GetSceneObjectDto(parentCLifecycleScript.Id, ProjectData.CurrentScene.SceneObjects);
+                GetSceneObjectDto(parentController.Id, ProjectData.CurrentScene.SceneObjects);
 
             if (thisSceneObject != null && parentSceneObject != null)
 
@@ -89,8 +89,8 @@ namespace ColliderLibrary
                 // Indexer throws if either saved transform lacks the object's id.
                 TransformDT thisTransform = thisSceneObject.Data.Transform[objId.Id];
                 TransformDT parentTransform = parentSceneObject.Data.Transform[parentObjId.Id];
-                Vector3 parentPosition = parentCLifecycleScript.RigidBody.position;
-                Quaternion parentRotation = parentCLifecycleScript.RigidBody.rotation;
+                Vector3 parentPosition = parentController.RigidBody.position;
+                Quaternion parentRotation = parentController.RigidBody.rotation;
                 // Offset between the saved positions, for example (3,0,0) minus (1,0,0) gives
                 // (2,0,0).
                 Vector3 dif = (Vector3) thisTransform.PositionDT - (Vector3) parentTransform.PositionDT;
@@ -98,9 +98,7 @@ namespace ColliderLibrary
                 // Rotates the saved offset by how far the parent has turned since saving; with no
                 // turn, a parent at (5,0,0) puts the collider at (7,0,0).
                 var newPos = parentPosition +
-                             (parentRotation * Quaternion.Inverse(parentTransform.RotationDT)) *
-                             (dif.normalized *
-                              dif.magnitude);
+                             (parentRotation * Quaternion.Inverse(parentTransform.RotationDT)) * dif;
                 var newRotation = parentRotation * (Quaternion.Inverse(parentTransform.RotationDT) * thisTransform.RotationDT);
 
                 TargetCollider.transform.position = newPos;
