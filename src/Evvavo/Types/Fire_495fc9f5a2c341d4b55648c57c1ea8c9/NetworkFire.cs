@@ -112,12 +112,12 @@ namespace Evvavo.Types.Fire_495fc9f5a2c341d4b55648c57c1ea8c9
         /// </summary>
         private bool IsEqual(Color first, Color second)
         {
-            var rDelta = Math.Abs(first.r - second.r) < 0.001f;
-            var gDelta = Math.Abs(first.g - second.g) < 0.001f;
-            var bDelta = Math.Abs(first.b - second.b) < 0.001f;
-            var aDelta = Math.Abs(first.a - second.a) < 0.001f;
+            var rEqual = Math.Abs(first.r - second.r) < 0.001f;
+            var gEqual = Math.Abs(first.g - second.g) < 0.001f;
+            var bEqual = Math.Abs(first.b - second.b) < 0.001f;
+            var aEqual = Math.Abs(first.a - second.a) < 0.001f;
 
-            return rDelta && gDelta && bDelta && aDelta;
+            return rEqual && gEqual && bEqual && aEqual;
         }
 
         /// <summary>
